@@ -17,7 +17,7 @@ namespace F2Enum.TestApp
                 new MapperClass<TestClass>(e=>e.TestClass1.TestClass1.TestClass1.Champ1,1,10),
                 new MapperClass<TestClass>(e=>e.TestClass1.TestClass1.Champ2,1,10)
             };
-            var result = F2EnumLibrary.ConvertToEnumerable<TestClass>("Data\\Test.Txt", mapper);
+            var result = F2EnumLibrary.ConvertToEnumerable<TestClass>("Data/Test.Txt", mapper);
             // ToList forces the whole file to be read before anything is printed.
             result.ToList().ForEach(testClass =>
                                         {
